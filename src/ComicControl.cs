@@ -103,6 +103,15 @@ namespace TorraLix.Klack.UI
             Reload();
         }
 
+        /// <summary>
+        /// A press on the view takes the keyboard focus, so the mouse wheel comes here.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             int scrolled = -AutoScrollPosition.Y;

@@ -185,6 +185,7 @@ namespace TorraLix.Klack.Tests
             var again = Start(path);
             Assert.False(Viewer(again).FitToView);
             Assert.False(((ToolStripButton)Item(again, "toolStripButtonFitToView")).Checked);
+            Assert.Equal(Color.Black.ToArgb(), Viewer(again).BackColor.ToArgb());
         }
 
         [Fact]

@@ -25,7 +25,15 @@ namespace TorraLix.Klack.Tests
         protected TestComics()
         {
             Directory.CreateDirectory(Folder);
-            Settings.Default.Reset();
+            // Each test starts as a new user: the settings that earlier tests saved, in the folder
+            // of the test assembly under a company's folder, are deleted.
+            var data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (var saved in Directory.GetDirectories(data).SelectMany(company => Directory.GetDirectories(company, "Klack.Tests*")))
+            {
+                Directory.Delete(saved, true);
+            }
+
+            Settings.Default.Reload();
         }
 
         public void Dispose()
