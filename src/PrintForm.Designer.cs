@@ -114,6 +114,7 @@ namespace TorraLix.Klack.UI
             this.numSinglePage.Name = "numSinglePage";
             this.numSinglePage.Size = new System.Drawing.Size(58, 23);
             this.numSinglePage.TabIndex = 3;
+            this.numSinglePage.ValueChanged += new System.EventHandler(this.rbSingle_CheckedChanged);
             // 
             // rbRange
             // 

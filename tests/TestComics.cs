@@ -63,7 +63,9 @@ namespace TorraLix.Klack.Tests
                     if (width > 0)
                     {
                         using (var image = new Bitmap(width, height))
+                        using (var graphics = Graphics.FromImage(image))
                         {
+                            graphics.Clear(ColourOf(width, height));
                             image.Save(data, ImageFormat.Png);
                         }
                     }
@@ -91,6 +93,14 @@ namespace TorraLix.Klack.Tests
         protected string MakeFivePageComic(string name = "book.cbz")
         {
             return MakeComic(name, ("001.png", 100, 150), ("002.png", 120, 80), ("003.png", 90, 300), ("004.png", 110, 160), ("005.png", 130, 140));
+        }
+
+        /// <summary>
+        /// The colour of a made image of that size, so a printed page can be told by its colour.
+        /// </summary>
+        protected static Color ColourOf(int width, int height)
+        {
+            return Color.FromArgb(width % 256, height % 256, 0);
         }
 
         protected static T Get<T>(object owner, string field)
