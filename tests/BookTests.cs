@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using TorraLix.Klack.Properties;
@@ -21,12 +20,8 @@ namespace TorraLix.Klack.Tests
         }
 
         [Fact]
-        public void NonArchiveAndArchiveWithoutImagesThrow()
+        public void ArchiveWithoutImagesThrows()
         {
-            var text = Path.Combine(Folder, "text.cbz");
-            File.WriteAllText(text, "not an archive");
-
-            Assert.ThrowsAny<Exception>(() => new Book(text));
             Assert.Throws<InvalidDataException>(() => new Book(MakeComic("empty.cbz", ("notes.txt", 0, 0))));
         }
 

@@ -80,6 +80,7 @@ namespace TorraLix.Klack.Tests
             var pdf = WaitForNewPdf(before);
             var prefix = Path.Combine(Folder, "printed");
             Run("pdftoppm", $"-r 20 -png \"{pdf}\" \"{prefix}\"");
+            File.Delete(pdf);
             var pages = Directory.GetFiles(Folder, "printed-*.png").OrderBy(name => name).ToList();
             var expected = new[] { new Size(120, 80), new Size(90, 300), new Size(110, 160) };
             Assert.Equal(expected.Length, pages.Count);
