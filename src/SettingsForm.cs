@@ -14,7 +14,7 @@ namespace TorraLix.Klack.UI
             InitializeComponent();
 
             btnBackgroundColour.BackColor = Settings.Default.BackgroundColour;
-            numPreloadPages.Value = Math.Max(0, Settings.Default.PreloadPages);
+            numPreloadPages.Value = Settings.Default.PreloadPages;
         }
 
         private void btnBackgroundColour_Click(object sender, EventArgs e)
