@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using TorraLix.Klack.Properties;
@@ -180,6 +181,9 @@ namespace TorraLix.Klack.UI
 
                 if (success)
                 {
+                    // A number before the first page or past the last goes to that end.
+                    page = MathsUtil.Clamp(page, 0, CurrentBook.Pages.Count - 1);
+
                     // Re-entering the page already shown skips GoToPage, so the page is not
                     // reloaded and CheckPageLoad is not run again.
                     if (CurrentBook.CurrentPageIndex != page)
@@ -290,20 +294,21 @@ namespace TorraLix.Klack.UI
 
         private void toolStripSplitButtonOpen_ButtonClick(object sender, EventArgs e)
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-
-            ofd.Title = "Open";
-            ofd.Filter = "Comic book archives|*.cb7;*.cbr;*.cbt;*.cbz|All files|*.*";
-            ofd.InitialDirectory = Settings.Default.LastOpenDirectory;
-
-            if (ofd.ShowDialog(this) == DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                Console.WriteLine("Open file: " + ofd.FileName);
+                ofd.Title = "Open";
+                ofd.Filter = "Comic book archives|*.cb7;*.cbr;*.cbt;*.cbz|All files|*.*";
+                ofd.InitialDirectory = Settings.Default.LastOpenDirectory;
 
-                Settings.Default.LastOpenDirectory = Path.GetDirectoryName(ofd.FileName);
-                Settings.Default.Save();
+                if (ofd.ShowDialog(this) == DialogResult.OK)
+                {
+                    Console.WriteLine("Open file: " + ofd.FileName);
 
-                OpenFile(ofd.FileName);
+                    Settings.Default.LastOpenDirectory = Path.GetDirectoryName(ofd.FileName);
+                    Settings.Default.Save();
+
+                    OpenFile(ofd.FileName);
+                }
             }
         }
 
@@ -311,43 +316,54 @@ namespace TorraLix.Klack.UI
         {
             var page = CurrentBook.CurrentPage;
 
-            SaveFileDialog sfd = new SaveFileDialog()
+            using (SaveFileDialog sfd = new SaveFileDialog()
             {
                 Title = $"Extract page {CurrentBook.CurrentPageIndex + 1} of {CurrentBook.Path}",
                 FileName = page.Key,
                 Filter = "JPEG image|*.jpg;*.jpeg|PNG image|*.png|Bitmap image|*.bmp|GIF image|*.gif|All files|*.*"
-            };
-
-            sfd.InitialDirectory = Settings.Default.LastExtractDirectory;
-
-            if (sfd.ShowDialog(this) == DialogResult.OK)
+            })
             {
-                Settings.Default.LastExtractDirectory = Path.GetDirectoryName(sfd.FileName);
-                Settings.Default.Save();
-                CurrentBook.CurrentPage.LoadImage().Save(sfd.FileName);
+                sfd.InitialDirectory = Settings.Default.LastExtractDirectory;
+
+                if (sfd.ShowDialog(this) == DialogResult.OK)
+                {
+                    Settings.Default.LastExtractDirectory = Path.GetDirectoryName(sfd.FileName);
+                    Settings.Default.Save();
+
+                    // The file's extension picks the format; any other extension keeps the page's own.
+                    var formats = new Dictionary<string, ImageFormat>(StringComparer.OrdinalIgnoreCase)
+                    {
+                        { ".jpg", ImageFormat.Jpeg }, { ".jpeg", ImageFormat.Jpeg }, { ".png", ImageFormat.Png }, { ".bmp", ImageFormat.Bmp }, { ".gif", ImageFormat.Gif }
+                    };
+                    var image = CurrentBook.CurrentPage.LoadImage();
+                    image.Save(sfd.FileName, formats.TryGetValue(Path.GetExtension(sfd.FileName), out var format) ? format : image.RawFormat);
+                }
             }
         }
 
         private void toolStripButtonSettings_ButtonClick(object sender, EventArgs e)
         {
-            SettingsForm sf = new SettingsForm();
-            var result = sf.ShowDialog(this);
-
-            if(result == DialogResult.OK)
+            using (SettingsForm sf = new SettingsForm())
             {
-                comicControl.UpdateSettings();
+                var result = sf.ShowDialog(this);
 
-                // Settings may change what CheckPageLoad does, so it is rerun for the open book,
-                // if any.
-                CurrentBook?.CheckPageLoad();
+                if(result == DialogResult.OK)
+                {
+                    comicControl.UpdateSettings();
+
+                    // Settings may change what CheckPageLoad does, so it is rerun for the open book,
+                    // if any.
+                    CurrentBook?.CheckPageLoad();
+                }
             }
         }
 
         private void toolStripMenuItemAbout_Click(object sender, EventArgs e)
         {
-            AboutForm af = new AboutForm();
-
-            af.ShowDialog(this);
+            using (AboutForm af = new AboutForm())
+            {
+                af.ShowDialog(this);
+            }
         }
 
         private void toolStripButtonZoomIn_Click(object sender, EventArgs e)
@@ -413,9 +429,9 @@ namespace TorraLix.Klack.UI
         private void toolStripButtonRotateClockwise_Click(object sender, EventArgs e)
         {
             Page page = CurrentBook.CurrentPage;
-            // Sets one fixed quarter turn on the page rather than adding to a previous one;
-            // reassigning the page to the control makes it redraw.
-            page.RotateFlip = RotateFlipType.Rotate90FlipNone;
+            // Adds a quarter turn to the page's rotation (the first four RotateFlipType values are
+            // the turns without a flip); reassigning the page to the control makes it redraw.
+            page.RotateFlip = (RotateFlipType)(((int)page.RotateFlip + 1) % 4);
 
             comicControl.CurrentPage = page;
         }
@@ -423,15 +439,17 @@ namespace TorraLix.Klack.UI
         private void toolStripButtonRotateAntiClockwise_Click(object sender, EventArgs e)
         {
             Page page = CurrentBook.CurrentPage;
-            page.RotateFlip = RotateFlipType.Rotate270FlipNone;
+            page.RotateFlip = (RotateFlipType)(((int)page.RotateFlip + 3) % 4);
 
             comicControl.CurrentPage = page;
         }
 
         private void toolStripButtonPrint_Click(object sender, EventArgs e)
         {
-            var pf = new PrintForm(CurrentBook);
-            pf.ShowDialog(this);
+            using (var pf = new PrintForm(CurrentBook))
+            {
+                pf.ShowDialog(this);
+            }
         }
     }
 }

@@ -210,12 +210,13 @@ namespace TorraLix.Klack.UI
 
         private void btnPageSetup_Click(object sender, EventArgs e)
         {
-            var dialog = new PageSetupDialog()
+            using (var dialog = new PageSetupDialog()
             {
                 Document = _document
-            };
-
-            dialog.ShowDialog(this);
+            })
+            {
+                dialog.ShowDialog(this);
+            }
         }
 
         private void _document_BeginPrint(object sender, PrintEventArgs e)

@@ -19,11 +19,12 @@ namespace TorraLix.Klack.UI
 
         private void btnBackgroundColour_Click(object sender, EventArgs e)
         {
-            var dialog = new ColorDialog { Color = btnBackgroundColour.BackColor };
-
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            using (var dialog = new ColorDialog { Color = btnBackgroundColour.BackColor })
             {
-                btnBackgroundColour.BackColor = dialog.Color;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    btnBackgroundColour.BackColor = dialog.Color;
+                }
             }
         }
 

@@ -130,6 +130,14 @@ namespace TorraLix.Klack.Tests
             Assert.Equal(0, form.CurrentBook.CurrentPageIndex);
             Assert.Equal("1", input.Text);
 
+            // A number past either end goes to that end.
+            input.Text = "9";
+            Call(form, "toolStripPageInput_KeyDown", input, new KeyEventArgs(Keys.Return));
+            Assert.Equal(4, form.CurrentBook.CurrentPageIndex);
+            input.Text = "0";
+            Call(form, "toolStripPageInput_KeyDown", input, new KeyEventArgs(Keys.Return));
+            Assert.Equal(0, form.CurrentBook.CurrentPageIndex);
+
             string[] message = null;
             WhenOpen(box => box.Text == "Error", box => { message = StringsOf(box); box.Close(); });
             input.Text = "abc";
@@ -189,16 +197,24 @@ namespace TorraLix.Klack.Tests
         }
 
         [Fact]
-        public void RotatesTheShownPageAQuarterTurnOnce()
+        public void RotatesTheShownPageByQuarterTurns()
         {
             var form = Start(MakeFivePageComic());
+            var clockwise = Item(form, "toolStripButtonRotateClockwise");
+            var antiClockwise = Item(form, "toolStripButtonRotateAntiClockwise");
 
-            Item(form, "toolStripButtonRotateClockwise").PerformClick();
-            Item(form, "toolStripButtonRotateClockwise").PerformClick();
+            clockwise.PerformClick();
             Assert.Equal(new Size(150, 100), ShownImage(form).Size);
             Assert.Equal(new Size(100, 150), form.CurrentBook.CurrentPage.LoadImage().Size);
 
-            Item(form, "toolStripButtonRotateAntiClockwise").PerformClick();
+            clockwise.PerformClick();
+            Assert.Equal(RotateFlipType.Rotate180FlipNone, form.CurrentBook.CurrentPage.RotateFlip);
+            Assert.Equal(new Size(100, 150), ShownImage(form).Size);
+
+            // Turning back past the start goes round to three quarters.
+            antiClockwise.PerformClick();
+            antiClockwise.PerformClick();
+            antiClockwise.PerformClick();
             Assert.Equal(RotateFlipType.Rotate270FlipNone, form.CurrentBook.CurrentPage.RotateFlip);
             Assert.Equal(new Size(150, 100), ShownImage(form).Size);
         }
