@@ -335,7 +335,7 @@ namespace TorraLix.Klack.UI
                     {
                         { ".jpg", ImageFormat.Jpeg }, { ".jpeg", ImageFormat.Jpeg }, { ".png", ImageFormat.Png }, { ".bmp", ImageFormat.Bmp }, { ".gif", ImageFormat.Gif }
                     };
-                    var image = CurrentBook.CurrentPage.LoadImage();
+                    var image = page.LoadImage();
                     image.Save(sfd.FileName, formats.TryGetValue(Path.GetExtension(sfd.FileName), out var format) ? format : image.RawFormat);
                 }
             }
