@@ -160,8 +160,8 @@ namespace TorraLix.Klack.UI
         {
             _inPreview = false;
             
-            // These handlers are added again here on top of the ones connected in
-            // InitializeComponent, so each printing event reaches the same handler more than once.
+            // The handlers connected in InitializeComponent stay on the designer's document, which
+            // the preview shows; the constructor's new document gets them here, once.
             _document.BeginPrint += _document_BeginPrint;
             _document.PrintPage += _document_PrintPage;
             _document.Print();
